@@ -31,12 +31,12 @@ namespace ZalleDor
 
         private void frmTemp_Load(object sender, EventArgs e)
         {
-            txtTemp.Text = Variables.userCheck;
+            txtTemp.Text = Variables.currentTemperature;
             // SelectionStart is still 0, so this selects the whole stored value and typing
             // replaces it.
             txtTemp.SelectionLength = txtTemp.Text.Length;
             FormResize.Resize(this, 0, 0, 357, 158, true, true);
-            txtTemp.Text = Variables.userCheck;
+            txtTemp.Text = Variables.currentTemperature;
             // The form is shown and pending messages are processed before Focus, so focus lands on
             // the text box once it is visible.
             Visible = true;
@@ -64,8 +64,8 @@ namespace ZalleDor
             }
 
             // Stored only after both checks pass, so a rejected entry never reaches
-            // Variables.userCheck.
-            Variables.userCheck = txtTemp.Text;
+            // Variables.currentTemperature.
+            Variables.currentTemperature = txtTemp.Text;
             Dispose();
         }
 

@@ -9,7 +9,7 @@ namespace ZalleDor
 {
     internal static class Variables
     {
-        public static string userCheck = "";
+        public static string currentTemperature = "";
     }
 
     internal static class MainWorker

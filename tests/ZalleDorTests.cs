@@ -11,7 +11,7 @@ namespace ZalleDor.Tests
         [Fact]
         public void TemperaturePromptShowsAndStoresTheEntry()
         {
-            Variables.userCheck = "30F";
+            Variables.currentTemperature = "30F";
             var form = new frmTemp();
             form.Show();
             var box = (TextBox)form.Controls["txtTemp"];
@@ -20,7 +20,7 @@ namespace ZalleDor.Tests
             box.Text = "-5C";
             ((Button)form.Controls["button1"]).PerformClick();
 
-            Assert.Equal("-5C", Variables.userCheck);
+            Assert.Equal("-5C", Variables.currentTemperature);
             Assert.True(form.IsDisposed);
         }
 
