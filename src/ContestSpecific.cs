@@ -48,12 +48,11 @@ namespace ZalleDor
 
             var goodCount = false;
             var goodLetter = false;
-            var t1 = t.Text.Substring(0, t.TextLength - 1);
-            var t2 = 0;
-            if (int.TryParse(t1, out t2))
+            var part = t.Text.Substring(0, t.TextLength - 1);
+            if (int.TryParse(part, out _))
                 goodCount = true;
-            t1 = t.Text.Substring(t.TextLength - 1, 1);
-            if (t1 == "I" || t1 == "O" || t1 == "H" || t1 == "M")
+            part = t.Text.Substring(t.TextLength - 1, 1);
+            if (part == "I" || part == "O" || part == "H" || part == "M")
                 goodLetter = true;
             if (goodCount)
                 if (goodLetter)
@@ -68,8 +67,8 @@ namespace ZalleDor
         {
             if (t.Text.Length > 0)
             {
-                var t1 = t.Text.Substring(t.Text.Length - 1, 1);
-                if (t1 != "F" && t1 != "C")
+                var unit = t.Text.Substring(t.Text.Length - 1, 1);
+                if (unit != "F" && unit != "C")
                 {
                     System.Media.SystemSounds.Beep.Play();
                     t.Focus();
@@ -77,9 +76,8 @@ namespace ZalleDor
                 }
 
                 // "72F" parses "72". A lone "F" leaves an empty prefix, which fails.
-                var t2 = t.Text.Substring(0, t.Text.Length - 1);
-                double t3 = 0;
-                var result = double.TryParse(t2, out t3);
+                var number = t.Text.Substring(0, t.Text.Length - 1);
+                var result = double.TryParse(number, out _);
                 if (!result)
                 {
                     System.Media.SystemSounds.Beep.Play();
