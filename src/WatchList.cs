@@ -35,8 +35,8 @@ namespace ZalleDor
 
                 if (ApplicationPath.FileExists(PathName))
                 {
-                    List<string> File = FileFunctions.ReadAsciiFile(PathName, true);
-                    foreach (var line in File)
+                    List<string> lines = FileFunctions.ReadAsciiFile(PathName, true);
+                    foreach (var line in lines)
                     {
                         VariablesWatchListRecords wlr = new VariablesWatchListRecords();
                         List<string> listParseCommaDelimited = StringFunctions.ParseCommaDelimitedData(line);
